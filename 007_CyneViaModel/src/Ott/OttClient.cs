@@ -79,21 +79,21 @@ namespace CyneVia.Model.Ott
         public enum Fmt
         {
             ///自适应
-            Automatic = 0,
+            AutoMatic = 0,
             ///400K
-            K400,
+            流畅,
             ///800K
-            K800,
+            标清,
             ///1200K
-            K1200,
+            高清,
             ///2M
-            M2
+            超清
         }
         /// <summary>
-        /// Fmt starts at 0 with Automatic, so the default here and an unset field agree; K400
-        /// through M2 follow as 1 to 4.
+        /// Fmt starts at 0 with AutoMatic, so the default here and an unset field agree; 流畅
+        /// through 超清 follow as 1 to 4.
         /// </summary>
-        private Fmt _f = Fmt.Automatic;
+        private Fmt _f = Fmt.AutoMatic;
         private string _ResourceName;
 
         /// <summary>

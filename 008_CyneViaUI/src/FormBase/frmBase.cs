@@ -9,10 +9,6 @@ using System.Reflection;
 using System.Collections.Specialized;
 using System.Drawing.Drawing2D;
 using CyneVia.Utility.frmBase;
-using CyneVia.Model.Setting;
-using CyneVia.Model.PublicUser;
-using CyneVia.Model.Basic;
-using CyneVia.Model.Player;
 
 namespace CyneVia.UI.FormBase
 {

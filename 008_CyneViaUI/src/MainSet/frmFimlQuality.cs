@@ -66,6 +66,8 @@ namespace CyneVia.UI.MainSet
             // Starts the polling thread that closes the popup once another window becomes
             // foreground.
             thr = new Thread(Thr_Windows);
+            // A background thread, so a close still waiting when the program ends cannot keep it alive.
+            thr.IsBackground = true;
             thr.Start();
         }
 
@@ -253,8 +255,10 @@ namespace CyneVia.UI.MainSet
             {
                 while (true)
                 {
-                    // Polls every 300 ms; when focus leaves this window the close is marshalled
-                    // onto the UI thread with BeginInvoke and the loop ends.
+                    // Polls every 300 ms, the first time once the window has had 300 ms to come to
+                    // the front; when focus leaves this window the close is marshalled onto the UI
+                    // thread with BeginInvoke and the loop ends.
+                    Thread.Sleep(300);
                     if (WindowHandleAPI.GetCurrentWindowsHandle() != ip)
                     {
                         CloseWindowsHandle cwh = new CloseWindowsHandle(CloseWindow);
@@ -264,7 +268,6 @@ namespace CyneVia.UI.MainSet
                             Thread.Sleep(150);
                         break;
                     }
-                    Thread.Sleep(300);
                 }
             }
             catch
