@@ -8,12 +8,12 @@ namespace CyneVia.Tests
     /// <summary>
     /// Under Mono the cookie folder is the working directory: each test works in a folder of its own.
     /// </summary>
-    public class CookieTests : IDisposable
+    public abstract class CookieFolder : IDisposable
     {
         readonly string home = Environment.CurrentDirectory;
-        readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        protected readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
-        public CookieTests()
+        protected CookieFolder()
         {
             Directory.CreateDirectory(folder);
             Environment.CurrentDirectory = folder;
@@ -35,7 +35,10 @@ namespace CyneVia.Tests
                 text += cookies[i] + "\n" + cookies[i + 1] + "\n" + hostPath + "\n9728\n2764054528\n31091311\n1451362080\n30964536\n*\n";
             File.WriteAllText(name, text);
         }
+    }
 
+    public class CookieTests : CookieFolder
+    {
         [Fact]
         public void GetUserInfoReadsNameAndPasswordHashFromTheSitesCookies()
         {
