@@ -48,7 +48,10 @@ namespace Seltezo
 		public OwnerDrawSystemMenuHook()
 		{
 			_proc = new HookProc(CallWndProc);
+			// The hook takes the thread's operating-system id, which only this (obsolete) call gives.
+#pragma warning disable 618
 			_hook = SetWindowsHookEx(WH_CALLWNDPROC, _proc, IntPtr.Zero, AppDomain.GetCurrentThreadId());
+#pragma warning restore 618
 		}
 
 		private IntPtr CallWndProc(int nCode, IntPtr wParam, IntPtr lParam)
