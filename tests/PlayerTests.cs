@@ -56,6 +56,37 @@ namespace CyneVia.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the message loop until done says so, or ms have passed.
+        /// </summary>
+        static bool Pump(Func<bool> done, int ms)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void PopupStaysWhileInFrontAndClosesWhenAnotherWindowComesToTheFront()
+        {
+            using (Player player = new Player())
+            {
+                player.Show();
+                Assert.True(Pump(() => Form.ActiveForm == player, 3000));
+                Get<Button>(player, "btnQuality").PerformClick();
+                frmFimlQuality popup = OpenPopup();
+
+                Assert.False(Pump(() => popup.IsDisposed, 1000));
+                player.Activate();
+                Assert.True(Pump(() => popup.IsDisposed, 3000));
+                Assert.False(Player.ShowFimlQuality);
+            }
+        }
+
         [Theory]
         [InlineData(OttClient.Fmt.流畅, "pbK400")]
         [InlineData(OttClient.Fmt.标清, "pbK800")]
