@@ -59,7 +59,7 @@ namespace CyneVia.Tests
         /// <summary>
         /// Runs the message loop until done says so, or ms have passed.
         /// </summary>
-        static bool Pump(Func<bool> done, int ms)
+        internal static bool Pump(Func<bool> done, int ms)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < ms)

@@ -34,11 +34,7 @@ namespace CyneVia.Tests
         /// </summary>
         static FormWindowState StateBecomes(hstform form, FormWindowState expected)
         {
-            for (int i = 0; i < 100 && form.WindowState != expected; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
+            PlayerTests.Pump(() => form.WindowState == expected, 2000);
             return form.WindowState;
         }
 
