@@ -62,7 +62,8 @@ namespace Seltezo
 				if (msg.message == WM_INITMENUPOPUP && (msg.lParam.ToInt64() >> 16 & 0xFFFF) != 0)
 				{
 					// A system menu is about to open: its items, separators included, become owner drawn.
-					for (int i = 0; i < GetMenuItemCount(msg.wParam); i++)
+					int count = GetMenuItemCount(msg.wParam);
+					for (int i = 0; i < count; i++)
 					{
 						int id = GetMenuItemID(msg.wParam, i);
 						StringBuilder text = new StringBuilder(256);
