@@ -88,12 +88,14 @@ namespace CyneVia.Tests
             Assert.True(File.Exists("bob@other[1].txt"));
         }
 
-        [Fact]
-        public void PlayersDeleteCookieReturnsWhenNeitherHostIsInIndexDat()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void DeleteCookieReturnsWhenNeitherHostIsInIndexDat(bool player)
         {
             File.WriteAllText("index.dat", "Cookie:bob@other.com/\0bob@other[1].txt\0");
             File.WriteAllText("bob@other[1].txt", "");
-            DeleteCookie(true, "http://www.example.com/");
+            DeleteCookie(player, "http://www.example.com/");
             Assert.True(File.Exists("bob@other[1].txt"));
         }
     }

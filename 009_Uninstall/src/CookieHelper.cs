@@ -59,6 +59,7 @@ namespace Uninstall
 
                 if (pos == -1)
                     pos = content.IndexOf("@" + host.Substring(host.IndexOf('.') + 1));
+                if (pos == -1) return;
 
                 // The name ends at ".txt"; fileEnd - pos + 3 keeps those four characters after
                 // "@".
