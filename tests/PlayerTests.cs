@@ -177,6 +177,19 @@ namespace CyneVia.Tests
         }
 
         [Fact]
+        public void FrmBasePaintRaisesThePaintEvent()
+        {
+            using (Player player = new Player())
+            {
+                bool painted = false;
+                player.Paint += (s, e) => painted = true;
+                player.Show();
+                player.Refresh();
+                Assert.True(Pump(() => painted, 2000));
+            }
+        }
+
+        [Fact]
         public void RestartHelperStartsThePlayerBesideItAfterTwoSeconds()
         {
             // Mono takes the started player's folder from the path the helper gives it

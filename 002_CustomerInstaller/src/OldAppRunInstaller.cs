@@ -82,6 +82,7 @@ namespace CustomerInstaller
                 // without auto-start.
                 loca.DeleteValue(applicationName, false);
             }
+            loca.Close();
         }
     }
 }

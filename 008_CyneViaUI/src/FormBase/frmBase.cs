@@ -247,6 +247,7 @@ namespace CyneVia.UI.FormBase
             catch
             {
             }
+            base.OnPaint(e);
         }
 
         private void WM_NCHITTEST(ref Message m)
@@ -260,13 +261,13 @@ namespace CyneVia.UI.FormBase
             if (_IsResize)
             {
                 // The 8-pixel band along each edge resizes, and corners take priority over sides.
-                // For example, on a 369-high window a point with Y above 361 near the left edge
-                // gives HTBOTTOMLEFT.
+                // For example, on a 369-high window a point with Y of 361 or more near the left
+                // edge gives HTBOTTOMLEFT.
                 if (point.X <= 8)
                 {
                     if (point.Y <= 8)
                         m.Result = (IntPtr)Win32.HitTest.HTTOPLEFT;
-                    else if (point.Y > (this.Height - 8))
+                    else if (point.Y >= (this.Height - 8))
                         m.Result = (IntPtr)Win32.HitTest.HTBOTTOMLEFT;
                     else
                         m.Result = (IntPtr)Win32.HitTest.HTLEFT;
@@ -314,12 +315,13 @@ namespace CyneVia.UI.FormBase
         }
         /// <summary>
         /// The hook is created in the constructor and disposed here at close; if its creation
-        /// failed, the field is null.
+        /// failed, the field is null and there is nothing to dispose.
         /// </summary>
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
-            _systemMenuHook.Dispose();
+            if (_systemMenuHook != null)
+                _systemMenuHook.Dispose();
         }
         protected override void OnHandleDestroyed(EventArgs e)
         {
