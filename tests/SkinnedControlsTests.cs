@@ -60,6 +60,19 @@ namespace CyneVia.Tests
         }
 
         [Fact]
+        public void HstformDragBelowTheTitleBarResizesByTheCursorsMove()
+        {
+            using (hstform form = new hstform())
+            {
+                form.Size = new Size(320, 200);
+                form.Show();
+                Call(form, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 160, 100, 0));
+                Call(form, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 190, 120, 0));
+                Assert.Equal(new Size(350, 220), form.Size);
+            }
+        }
+
+        [Fact]
         public void RenderHelpersRestoreWhatTheyChanged()
         {
             using (Bitmap bitmap = new Bitmap(40, 40))

@@ -233,6 +233,8 @@ namespace seldafen
         {
             // The outline has to track the new client size, or the clip region would keep the old
             // shape.
+            if (path != null)
+                path.Dispose();
             path = CreateRoundRectangle(this.ClientRectangle, Corners);
 
             if (path != null)
@@ -253,7 +255,10 @@ namespace seldafen
                 // The outline is shrunk by one pixel in width and height, because a pen stroke on
                 // the right and bottom edges of the full client rectangle would fall outside the
                 // clip region.
-                g.DrawPath(pen, CreateRoundRectangle(new Rectangle(this.ClientRectangle.Left, this.ClientRectangle.Top, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1), Corners));
+                using (GraphicsPath border = CreateRoundRectangle(new Rectangle(this.ClientRectangle.Left, this.ClientRectangle.Top, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1), Corners))
+                {
+                    g.DrawPath(pen, border);
+                }
                 g.SmoothingMode = SmoothingMode.Default;
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Default;
 
@@ -274,11 +279,12 @@ namespace seldafen
             if (Mouse_Down)
             {
                 // While the button is pressed, the shine shrinks to (height - 10) / 2, which is 10
-                // pixels at height 30, so the button looks pushed in. At a height of 10 or less
-                // the rectangle height is zero or negative, and the gradient brush constructor may
-                // then throw.
+                // pixels at height 30, so the button looks pushed in. At a height of 11 or less
+                // the rectangle is empty and no shine is drawn.
                 rc = new Rectangle(this.ClientRectangle.Left, this.ClientRectangle.Top, this.Width - 1, (this.Height - 10) / 2);
             }
+            if (rc.Height <= 0)
+                return;
 
             using (System.Drawing.Drawing2D.LinearGradientBrush brush =
                 new System.Drawing.Drawing2D.LinearGradientBrush(rc, clrTop, clrBtm, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
@@ -366,7 +372,10 @@ namespace seldafen
             Pen p = new Pen(this.ForeColor);
 
             if (!this.Enabled)
+            {
+                p.Dispose();
                 p = new Pen(Color.Gray);
+            }
 
             // Three extra pixels of width allow for rounding in MeasureString's ToSize, so the
             // last glyph is not wrapped or clipped.
@@ -382,7 +391,8 @@ namespace seldafen
             //draw border
             Pen p = new Pen(outBorder);
 
-            // In the enabled path the brush is never disposed; only DrawDisable disposes it.
+            // DrawDisable disposes the brush in the disabled path; the enabled path disposes it at
+            // the end.
             Brush brush = new SolidBrush(this.BackColor);
 
             if (!this.Enabled)
@@ -402,6 +412,7 @@ namespace seldafen
 
             DrawString(pevent.Graphics);//Draw String
             DrawBorder(pevent.Graphics, p);
+            brush.Dispose();
         }
 
         #endregion On paint

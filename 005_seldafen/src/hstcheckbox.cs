@@ -159,11 +159,11 @@ namespace seldafen
             switch (this.TextAlign)
             {
                 case ContentAlignment.MiddleCenter:
-                    // Centre, right and default alignment all compute the same value. Example:
-                    // width 200, height 20, text 80 wide gives (200 - 80) / 2 - 20 = 40. If the
-                    // text is wider than width - height, x falls back to 0, so the text overlaps
-                    // the box.
-                    txtX = sz.Width > this.Width - (this.Height) ? 0 : (this.Width - sz.Width) / 2 - (this.Height);
+                    // Centre and default alignment centre the text in the width right of the box.
+                    // Example: width 200, height 20, text 80 wide gives 20 + (200 - 20 - 80) / 2 =
+                    // 70. If the text is wider than width - height, x falls back to 0, so the text
+                    // overlaps the box.
+                    txtX = sz.Width > this.Width - (this.Height) ? 0 : this.Height + (this.Width - this.Height - sz.Width) / 2;
                     txtY = sz.Height > this.Height  ? 0 : (this.Height - sz.Height) / 2 + 1;
                     break;
                 case ContentAlignment.MiddleLeft:
@@ -173,11 +173,11 @@ namespace seldafen
                     txtY = sz.Height > this.Height  ? 0 : (this.Height - sz.Height) / 2 + 1;
                     break;
                 case ContentAlignment.MiddleRight:
-                    txtX = sz.Width > this.Width - (this.Height) ? 0 : (this.Width - sz.Width) / 2 - (this.Height);
+                    txtX = sz.Width > this.Width - (this.Height) ? 0 : (this.Width - sz.Width) - 2;
                     txtY = sz.Height > this.Height  ? 0 : (this.Height - sz.Height) / 2 + 1;
                     break;
                 default:
-                    txtX = sz.Width > this.Width - (this.Height) ? 0 : (this.Width - sz.Width) / 2 - (this.Height);
+                    txtX = sz.Width > this.Width - (this.Height) ? 0 : this.Height + (this.Width - this.Height - sz.Width) / 2;
                     txtY = sz.Height > this.Height  ? 0 : (this.Height - sz.Height) / 2 + 1;
                     break;
             }
@@ -185,7 +185,10 @@ namespace seldafen
             Pen p = new Pen(this.ForeColor);
 
             if (!this.Enabled)
+            {
+                p.Dispose();
                 p = new Pen(Color.Gray);
+            }
 
             g.DrawString(this.Text, this.Font, p.Brush, new RectangleF(txtX, txtY, txtW + 3, txtH));
             p.Dispose();
@@ -239,8 +242,9 @@ namespace seldafen
                     2 + _checkRadiusPadding,//y
                     this.ClientRectangle.Height - 4 - (_checkRadiusPadding * 2) + 1,
                     this.ClientRectangle.Height - 4 - (_checkRadiusPadding * 2) + 1);
-                // The earlier box brush is replaced here without being disposed; only the check
-                // brush is disposed at the end.
+                // The box brush is disposed before the check brush replaces it; the check brush is
+                // disposed at the end.
+                brush.Dispose();
                 brush = new SolidBrush(_checkboxClr);
                 g.FillRectangle(brush, ck);
             }
@@ -249,11 +253,10 @@ namespace seldafen
             T_logo = _upperShine;
             B_logo = Color.FromArgb(10, _upperShine);
 
-            // Both gradient ends are T_logo, so this is a flat fill over the top half, and the
-            // B_logo value computed above goes unused.
+            // The shine over the top half fades from T_logo to the nearly transparent B_logo.
             using (LinearGradientBrush bg =
                     new LinearGradientBrush(new Rectangle(2, 2, 
-                        this.ClientRectangle.Height - 4, (this.ClientRectangle.Height - 4) / 2), T_logo, T_logo, LinearGradientMode.Vertical))
+                        this.ClientRectangle.Height - 4, (this.ClientRectangle.Height - 4) / 2), T_logo, B_logo, LinearGradientMode.Vertical))
                 g.FillRectangle(bg, new Rectangle(2, 2, this.ClientRectangle.Height - 4, (this.ClientRectangle.Height - 4) / 2));
             if (Mouse_Down)
             {

@@ -473,17 +473,23 @@ namespace seldafen
             g.SmoothingMode = SmoothingMode.HighQuality;
             // The outer line is drawn one pixel inside the edge, because a full-size path falls
             // outside the clipped region. A white inner line follows one more pixel in.
-            g.DrawPath(pen, CreateRoundRectangle(
+            using (GraphicsPath outer = CreateRoundRectangle(
                 new Rectangle(0, 0, this.Width - 1, this.Height - 1), 
-                m_nBorderArcWidth));
+                m_nBorderArcWidth))
+            {
+                g.DrawPath(pen, outer);
+            }
 
             pen.Dispose();
             pen = null;
 
             pen = new Pen(Color.White);
-            g.DrawPath(pen, CreateRoundRectangle(
+            using (GraphicsPath inner = CreateRoundRectangle(
                 new Rectangle(1, 1, this.Width - 3, this.Height - 3), 
-                m_nBorderArcWidth ));
+                m_nBorderArcWidth ))
+            {
+                g.DrawPath(pen, inner);
+            }
             g.SmoothingMode = SmoothingMode.Default;
 
             pen.Dispose();
@@ -871,14 +877,20 @@ namespace seldafen
 
         protected override void OnSizeChanged(EventArgs e)
         {
-            // At 100 px or less the rounded region is left as it was and base.OnSizeChanged is not
-            // called. SizeChanged subscribers are not raised for such sizes.
+            // The resize area is the BORDER_WIDTH square in the bottom-right corner.
+            m_rectResizeArea = new Rectangle(this.Width - BORDER_WIDTH, this.Height - BORDER_WIDTH,
+                BORDER_WIDTH, BORDER_WIDTH);
+            // At 100 px or less the rounded region is left as it was; base.OnSizeChanged still
+            // raises SizeChanged.
             if (this.Width <= 100 || this.Height <= 100)
             {
+                base.OnSizeChanged(e);
                 return;
             }
             // The path is rebuilt before MakeRoundForm, because MakeRoundForm only creates it when
             // it is null. Skipping this keeps the old-size region and clips the resized window.
+            if (m_getPath != null)
+                m_getPath.Dispose();
             m_getPath = CreateRoundRectangle(
                 new Rectangle(0, 0, this.Width, this.Height), m_nBorderArcWidth);
             MakeRoundForm();
@@ -906,7 +918,7 @@ namespace seldafen
                 = System.Drawing.Drawing2D.InterpolationMode.High;
 
             // A bitmap set through ImageIcon takes priority over Form.Icon. ToBitmap makes a new
-            // bitmap on every paint when the form icon is used.
+            // bitmap on every paint when the form icon is used; it is disposed after drawing.
             if (m_bmpIcon != null)
             {
                 bmpIcon = m_bmpIcon;
@@ -933,10 +945,15 @@ namespace seldafen
             g = null;
             bmpFormImage.Dispose();
             bmpFormImage = null;
+            if (bmpIcon != m_bmpIcon)
+                bmpIcon.Dispose();
+
+            base.OnPaint(e);
         }//OnPaint
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            base.OnMouseDown(e);
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 // The client point is stored for the hit tests. The screen cursor and form origin
@@ -950,6 +967,7 @@ namespace seldafen
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            base.OnMouseUp(e);
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 this.mouseDown = false;
@@ -957,8 +975,12 @@ namespace seldafen
                 this.canResize = false;
             }
 
-            // The button checks run for any mouse button, using the point from the last move or
-            // press. A right-button release over close still closes the window.
+            // The button checks run for the left button only, using the point from the last move
+            // or press.
+            if (e.Button != System.Windows.Forms.MouseButtons.Left)
+            {
+                return;
+            }
             if (IsMouseInCloseButton == true)
             {
                 this.Close();
@@ -988,7 +1010,9 @@ namespace seldafen
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             Point currPoint = new Point(e.X, e.Y);
+            Point lastPoint = mousePoint;
             mousePoint = new Point(e.X, e.Y);
             if (this.mouseDown == true)
             {
@@ -1015,11 +1039,9 @@ namespace seldafen
                 else if ((IsMouseInResizeArea == true || m_boolWindowCanBeSanpped == true)
                         && IsResizable == true)
                 {
-                    // mousePoint was assigned currPoint at the top of this method, so the delta
-                    // here is zero and the size stays the same. The resize width and height depend
-                    // on that earlier assignment.
-                    int nWidth = currPoint.X - mousePoint.X + this.Size.Width;
-                    int nHeight = currPoint.Y - mousePoint.Y + this.Size.Height;
+                    // The size grows by how far the cursor moved since the last move or the press.
+                    int nWidth = currPoint.X - lastPoint.X + this.Size.Width;
+                    int nHeight = currPoint.Y - lastPoint.Y + this.Size.Height;
 
                     // Width is checked first, so when both are below 100 only the width is
                     // clamped. The 100 floor matches the limit in OnSizeChanged, below which the
@@ -1100,6 +1122,7 @@ namespace seldafen
 
         protected override void OnDoubleClick(EventArgs e)
         {
+            base.OnDoubleClick(e);
             if (this.IsMouseInTitleBar == true)
             {
                 if (!this.MaximizeBox)
@@ -1118,6 +1141,10 @@ namespace seldafen
                 if (components != null)
                 {
                     components.Dispose();
+                }
+                if (m_getPath != null)
+                {
+                    m_getPath.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -66,6 +66,8 @@ namespace seldafen.menurender
             Region newClip = preClip.Clone();
             newClip.Intersect(path);
             g.Clip = newClip;
+            // g.Clip keeps a copy, so the clone is no longer needed.
+            newClip.Dispose();
         }
         
         public UseClipping(Graphics g, Region region)
@@ -75,11 +77,13 @@ namespace seldafen.menurender
             Region newClip = preClip.Clone();
             newClip.Intersect(region);
             g.Clip = newClip;
+            newClip.Dispose();
         }       
                 
         public void Dispose()
         {
             g.Clip = preClip;
+            preClip.Dispose();
         }
                
     }
