@@ -26,9 +26,9 @@ namespace CyneVia.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
-        static frmFimlQuality OpenPopup()
+        static frmFilmQuality OpenPopup()
         {
-            return Application.OpenForms.OfType<frmFimlQuality>().SingleOrDefault();
+            return Application.OpenForms.OfType<frmFilmQuality>().SingleOrDefault();
         }
 
         [Fact]
@@ -41,18 +41,18 @@ namespace CyneVia.Tests
                 Assert.Equal("自适应", button.Text);
 
                 button.PerformClick();
-                frmFimlQuality popup = OpenPopup();
+                frmFilmQuality popup = OpenPopup();
                 Assert.NotNull(popup);
-                Assert.True(Player.ShowFimlQuality);
+                Assert.True(Player.ShowFilmQuality);
                 Assert.Same(player, popup.Owner);
                 button.PerformClick();
-                Assert.Single(Application.OpenForms.OfType<frmFimlQuality>());
+                Assert.Single(Application.OpenForms.OfType<frmFilmQuality>());
 
                 Click(Get<Label>(popup, "lblK1200"));
                 Assert.Equal(OttClient.Fmt.高清, Get<OttClient>(player, "request").f);
                 Assert.Equal("高清", button.Text);
                 Assert.Null(OpenPopup());
-                Assert.False(Player.ShowFimlQuality);
+                Assert.False(Player.ShowFilmQuality);
             }
         }
 
@@ -78,12 +78,12 @@ namespace CyneVia.Tests
                 player.Show();
                 Assert.True(Pump(() => Form.ActiveForm == player, 3000));
                 Get<Button>(player, "btnQuality").PerformClick();
-                frmFimlQuality popup = OpenPopup();
+                frmFilmQuality popup = OpenPopup();
 
                 Assert.False(Pump(() => popup.IsDisposed, 1000));
                 player.Activate();
                 Assert.True(Pump(() => popup.IsDisposed, 3000));
-                Assert.False(Player.ShowFimlQuality);
+                Assert.False(Player.ShowFilmQuality);
             }
         }
 
@@ -96,7 +96,7 @@ namespace CyneVia.Tests
         public void PopupTicksOnlyTheCurrentQuality(OttClient.Fmt quality, string ticked)
         {
             OttClient model = new OttClient { f = quality };
-            using (frmFimlQuality popup = new frmFimlQuality(ref model))
+            using (frmFilmQuality popup = new frmFilmQuality(ref model))
                 foreach (string pb in new[] { "pbK400", "pbK800", "pbK1200", "pbM2", "pbAutoMatic" })
                     Assert.Equal(pb == ticked, Get<PictureBox>(popup, pb).Image != null);
         }
@@ -108,7 +108,7 @@ namespace CyneVia.Tests
         public void PopupHidesTheRowItsVideoTypeHides(int videoType, string hidden)
         {
             OttClient model = new OttClient { VideoType = videoType };
-            using (frmFimlQuality popup = new frmFimlQuality(ref model))
+            using (frmFilmQuality popup = new frmFilmQuality(ref model))
             {
                 popup.Show();
                 foreach (string pl in new[] { "plK400", "plK800", "plK1200", "plM2", "plAutoMatic" })
@@ -122,15 +122,15 @@ namespace CyneVia.Tests
         {
             OttClient model = new OttClient { f = OttClient.Fmt.超清 };
             int raised = 0;
-            frmFimlQuality same = new frmFimlQuality(ref model);
-            same.fimlquality += () => raised++;
+            frmFilmQuality same = new frmFilmQuality(ref model);
+            same.filmquality += () => raised++;
             same.Show();
             Click(Get<Label>(same, "lblM2"));
             Assert.Equal(0, raised);
             Assert.True(same.IsDisposed);
 
-            frmFimlQuality other = new frmFimlQuality(ref model);
-            other.fimlquality += () => raised++;
+            frmFilmQuality other = new frmFilmQuality(ref model);
+            other.filmquality += () => raised++;
             other.Show();
             Click(Get<Label>(other, "lblAutoMatic"));
             Assert.Equal(1, raised);
@@ -140,7 +140,7 @@ namespace CyneVia.Tests
         [Fact]
         public void SetLocationCentresOnTheButtonAboveThePlayersBottom()
         {
-            using (frmFimlQuality popup = new frmFimlQuality())
+            using (frmFilmQuality popup = new frmFilmQuality())
             {
                 popup.Size = new Size(105, 150);
                 popup.SetLocation(popup, 500, 600, "");

@@ -16,7 +16,7 @@ namespace CyneVia.UI
         /// <summary>
         /// True while a quality popup is open; the popup clears it when it closes.
         /// </summary>
-        public static bool ShowFimlQuality = false;
+        public static bool ShowFilmQuality = false;
 
         private OttClient request = new OttClient();
         private Button btnQuality;
@@ -39,11 +39,11 @@ namespace CyneVia.UI
 
         private void btnQuality_Click(object sender, EventArgs e)
         {
-            if (ShowFimlQuality)
+            if (ShowFilmQuality)
                 return;
-            ShowFimlQuality = true;
-            frmFimlQuality quality = new frmFimlQuality(ref request);
-            quality.fimlquality += new frmFimlQuality.fimlQualityHandle(ShowQualityName);
+            ShowFilmQuality = true;
+            frmFilmQuality quality = new frmFilmQuality(ref request);
+            quality.filmquality += new frmFilmQuality.filmQualityHandle(ShowQualityName);
             quality.Show(this);
             Point centre = btnQuality.PointToScreen(new Point(btnQuality.Width / 2, 0));
             quality.SetLocation(quality, centre.X, this.Bottom, WindowState == FormWindowState.Maximized ? "Narrow" : "");

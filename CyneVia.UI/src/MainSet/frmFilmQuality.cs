@@ -7,9 +7,9 @@ using System.Threading;
 using CyneVia.Utility;
 namespace CyneVia.UI.MainSet
 {
-    public partial class frmFimlQuality : Form
+    public partial class frmFilmQuality : Form
     {
-        public frmFimlQuality()
+        public frmFilmQuality()
         {
             InitializeComponent();
             this.SetStyle(ControlStyles.UserPaint, true);
@@ -23,7 +23,7 @@ namespace CyneVia.UI.MainSet
         /// The quality in the passed model is marked with a tick at once; clicks write back into
         /// this same model instance.
         /// </summary>
-        public frmFimlQuality(ref OttClient Model)
+        public frmFilmQuality(ref OttClient Model)
             : this()
         {
             ottModel = Model;
@@ -41,13 +41,13 @@ namespace CyneVia.UI.MainSet
 
         Thread thr;
 
-        public event fimlQualityHandle fimlquality;
-        public delegate void fimlQualityHandle();
+        public event filmQualityHandle filmquality;
+        public delegate void filmQualityHandle();
 
         /// <summary>
         /// VideoType 0 hides the 超清 row and 1 hides the 流畅 row; other values show all rows.
         /// </summary>
-        private void frmFimlQuality_Load(object sender, EventArgs e)
+        private void frmFilmQuality_Load(object sender, EventArgs e)
         {
             if (ottModel.VideoType == 0)
             {
@@ -71,9 +71,9 @@ namespace CyneVia.UI.MainSet
             thr.Start();
         }
 
-        private void frmFimlQuality_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmFilmQuality_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Player.ShowFimlQuality = false;
+            Player.ShowFilmQuality = false;
         }
 
         #region PictureBox鼠标事件
@@ -144,34 +144,34 @@ namespace CyneVia.UI.MainSet
         private void lblClick(object sender)
         {
             // A sender that matches no label falls through as AutoMatic.
-            OttClient.Fmt fimlQuality = OttClient.Fmt.AutoMatic;
+            OttClient.Fmt filmQuality = OttClient.Fmt.AutoMatic;
             if (sender == lblK400)
             {
-                fimlQuality = OttClient.Fmt.流畅;
+                filmQuality = OttClient.Fmt.流畅;
             }
             else if (sender == lblK800)
             {
-                fimlQuality = OttClient.Fmt.标清;
+                filmQuality = OttClient.Fmt.标清;
             }
             else if (sender == lblK1200)
             {
-                fimlQuality = OttClient.Fmt.高清;
+                filmQuality = OttClient.Fmt.高清;
             }
             else if (sender == lblM2)
             {
-                fimlQuality = OttClient.Fmt.超清;
+                filmQuality = OttClient.Fmt.超清;
             }
             else if (sender == lblAutoMatic)
             {
-                fimlQuality = OttClient.Fmt.AutoMatic;
+                filmQuality = OttClient.Fmt.AutoMatic;
             }
             // The event fires only when the choice differs from the current one, so picking the
             // ticked row just closes the popup.
-            if (fimlQuality != ottModel.f)
+            if (filmQuality != ottModel.f)
             {
-                ottModel.f = fimlQuality;
-                if (fimlquality != null)
-                    fimlquality();
+                ottModel.f = filmQuality;
+                if (filmquality != null)
+                    filmquality();
             }
             // The watcher is stopped before Close so it does not queue a second close.
             if (thr != null) thr.Abort();
@@ -233,11 +233,11 @@ namespace CyneVia.UI.MainSet
         /// pixels higher in "Narrow" mode; e.g. width 105, qualityX 500, playerY 600, height 150
         /// gives (448, 350) or (448, 450).
         /// </summary>
-        public void SetLocation(Form frm, int qualityX,int playerY,string pbFimlMaxTag)
+        public void SetLocation(Form frm, int qualityX,int playerY,string pbFilmMaxTag)
         {
             int x;
             int y;
-            if (pbFimlMaxTag == "Narrow")
+            if (pbFilmMaxTag == "Narrow")
             {
                 x = qualityX - (this.Width / 2);
                 y = playerY - this.Height-100;   

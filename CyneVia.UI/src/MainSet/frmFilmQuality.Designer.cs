@@ -1,6 +1,6 @@
 namespace CyneVia.UI.MainSet
 {
-    partial class frmFimlQuality
+    partial class frmFilmQuality
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -298,7 +298,7 @@ namespace CyneVia.UI.MainSet
             this.pictureBox2.TabIndex = 14;
             this.pictureBox2.TabStop = false;
             // 
-            // frmFimlQuality
+            // frmFilmQuality
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -319,16 +319,16 @@ namespace CyneVia.UI.MainSet
             this.DoubleBuffered = true;
             this.ForeColor = System.Drawing.SystemColors.ControlText;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "frmFimlQuality";
+            this.Name = "frmFilmQuality";
             this.Opacity = 0.79D;
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Text = "frmFimlQuality";
+            this.Text = "frmFilmQuality";
             this.TopMost = true;
             this.TransparencyKey = System.Drawing.SystemColors.ButtonShadow;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmFimlQuality_FormClosed);
-            this.Load += new System.EventHandler(this.frmFimlQuality_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmFilmQuality_FormClosed);
+            this.Load += new System.EventHandler(this.frmFilmQuality_Load);
             this.plK400.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pbK400)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
