@@ -28,10 +28,10 @@ namespace CyneVia.UI
             btnQuality.FlatStyle = FlatStyle.Flat;
             btnQuality.ForeColor = Color.White;
             btnQuality.Size = new Size(60, 24);
-            btnQuality.Location = new Point(plBoby.Width - 70, plBoby.Height - 60);
+            btnQuality.Location = new Point(plBody.Width - 70, plBody.Height - 60);
             btnQuality.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
             btnQuality.Click += new EventHandler(btnQuality_Click);
-            plBoby.Controls.Add(btnQuality);
+            plBody.Controls.Add(btnQuality);
             this.ClientSize = new Size(640, 400);
             this.Text = "IxriVoPlayer";
             ShowQualityName();

@@ -22,7 +22,7 @@ namespace CyneVia.UI.FormBase
         private System.Drawing.Rectangle _BacklightLTRB = new System.Drawing.Rectangle(10, 80, 10, 70);
         private Seltezo.SystemMenuNativeWindow _systemMenuNativeWindow;
         private Seltezo.OwnerDrawSystemMenuHook _systemMenuHook;
-        public System.Windows.Forms.Panel plBoby;
+        public System.Windows.Forms.Panel plBody;
         private int _RgnRadius = 4;//系统窗体圆角R大小
         private bool _IsResize = false;
         private System.ComponentModel.IContainer components = null;
@@ -129,12 +129,10 @@ namespace CyneVia.UI.FormBase
             }
             catch (Exception ex)
             {
-                string Message = ex.Message;
                 // Only exceptions whose message mentions a handle or initialization end the
                 // application; any other exception from message handling is dropped.
                 string regex = @".{0,20}(句柄|Handle|handle|未初始化|Init|init).{0,20}";
-                bool isok = Regex.IsMatch(Message, regex);
-                if (isok)
+                if (Regex.IsMatch(ex.Message, regex))
                     Application.Exit();
             }
         }
@@ -150,7 +148,7 @@ namespace CyneVia.UI.FormBase
         {
             // The region is rebuilt on every invalidate, so the rounded clip keeps up with the
             // current size.
-            SetReion();
+            SetRegion();
             base.OnInvalidated(e);
         }
         /// <summary>
@@ -295,7 +293,7 @@ namespace CyneVia.UI.FormBase
                 m.Result = (IntPtr)Win32.HitTest.HTCAPTION;
             }
         }
-        protected void SetReion()
+        protected void SetRegion()
         {
             // The region starts at 5,5 and stops 4 pixels short of the right and bottom, which
             // trims the shadow margin of the skin and rounds the corners with a radius of 4.
@@ -338,10 +336,10 @@ namespace CyneVia.UI.FormBase
             // The panel is kept 8 pixels inside every edge, the same band that the hit test uses
             // for resizing. For example, a 369-wide window gives a panel 353 wide.
             this.Refresh();
-            plBoby.Left = 8;
-            plBoby.Top = 8;
-            plBoby.Width = this.Width - 16;
-            plBoby.Height = this.Height - 16;
+            plBody.Left = 8;
+            plBody.Top = 8;
+            plBody.Width = this.Width - 16;
+            plBody.Height = this.Height - 16;
         }
 
         protected override void Dispose(bool disposing)
@@ -355,16 +353,16 @@ namespace CyneVia.UI.FormBase
 
         private void InitializeComponent()
         {
-            this.plBoby = new System.Windows.Forms.Panel();
+            this.plBody = new System.Windows.Forms.Panel();
             this.SuspendLayout();
             // 
-            // plBoby
+            // plBody
             // 
-            this.plBoby.BackColor = System.Drawing.SystemColors.ControlText;
-            this.plBoby.Location = new System.Drawing.Point(36, 30);
-            this.plBoby.Name = "plBoby";
-            this.plBoby.Size = new System.Drawing.Size(149, 118);
-            this.plBoby.TabIndex = 1;
+            this.plBody.BackColor = System.Drawing.SystemColors.ControlText;
+            this.plBody.Location = new System.Drawing.Point(36, 30);
+            this.plBody.Name = "plBody";
+            this.plBody.Size = new System.Drawing.Size(149, 118);
+            this.plBody.TabIndex = 1;
             // 
             // frmBase
             // 
@@ -372,7 +370,7 @@ namespace CyneVia.UI.FormBase
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
             this.ClientSize = new System.Drawing.Size(369, 211);
-            this.Controls.Add(this.plBoby);
+            this.Controls.Add(this.plBody);
             this.Name = "frmBase";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "frmBase";
