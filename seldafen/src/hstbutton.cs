@@ -238,7 +238,7 @@ namespace seldafen
             path = CreateRoundRectangle(this.ClientRectangle, Corners);
 
             if (path != null)
-                this.Region = this.Region = new Region(path);
+                this.Region = new Region(path);
 
             base.OnSizeChanged(e);
         }

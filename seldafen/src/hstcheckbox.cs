@@ -30,7 +30,7 @@ namespace seldafen
 
         Color _BoxClr = Color.YellowGreen;
         Color _upperShine = Color.FromArgb(100, Color.White);
-        Color _bottomSHine = Color.FromArgb(200, Color.White);
+        Color _bottomShine = Color.FromArgb(200, Color.White);
         Color _mouseDownColor = Color.White;
 
         Color _outerBorder = Color.DarkGreen;
@@ -82,11 +82,11 @@ namespace seldafen
         {
             get
             {
-                return _bottomSHine;
+                return _bottomShine;
             }
             set
             {
-                _bottomSHine = value;
+                _bottomShine = value;
             }
         }
         public Color CheckBoxUpperShineColor
@@ -215,7 +215,7 @@ namespace seldafen
             if (Focuse)
             {
                 T_logo = _BoxClr;
-                B_logo = _bottomSHine;
+                B_logo = _bottomShine;
                 // Hover shine covering the lower half of the box, split into two quarters with
                 // mirrored diagonal gradients, in the same way as the button's bottom shine.
                 Rectangle rc = new Rectangle(this.ClientRectangle.Left + 2, this.ClientRectangle.Top + 2 + ((this.ClientRectangle.Height - 4) / 2),

@@ -25,7 +25,7 @@ namespace seldafen
         #region Private Field
 
         private const int BORDER_WIDTH = 5;
-        private int m_nBordeWidth = 6;
+        private int m_nBorderWidth = 6;
         private int m_nBorderArcWidth = 6;
         private float m_floOutBorderWidth = 1.0f;
         private int m_nTitleHeight = 30;
@@ -42,7 +42,7 @@ namespace seldafen
 
         private Font m_fntCaption = new Font("Arial", 9.0f, FontStyle.Bold);
         private int m_nCmdButtonWidth = 32;
-        private int m_nCmdButtonHeigth = 16;
+        private int m_nCmdButtonHeight = 16;
         private int m_nCmdCloseButtonWidth = 38;
         private int m_nCmdAreaXSpace = 10;
 
@@ -53,7 +53,7 @@ namespace seldafen
         private bool m_boolMouseOnCloseButton = false;
         private bool m_boolMouseOnMinButton = false;
         private bool m_boolMouseOnMaxButton = false;
-        private bool m_boolWindowCanBeSanpped = true;
+        private bool m_boolWindowCanBeSnapped = true;
 
         private bool m_bResizable = true;
 
@@ -215,11 +215,11 @@ namespace seldafen
         {
             get
             {
-                return m_boolWindowCanBeSanpped;
+                return m_boolWindowCanBeSnapped;
             }
             set
             {
-                m_boolWindowCanBeSanpped = value;
+                m_boolWindowCanBeSnapped = value;
             }
         }
 
@@ -395,7 +395,7 @@ namespace seldafen
         /// <summary>
         /// Only the top corners are rounded; the bottom edges meet at square corners.
         /// </summary>
-        private GraphicsPath CreateRectangleNotOutterBottom(Rectangle rectangle, int radius)
+        private GraphicsPath CreateRectangleNotOuterBottom(Rectangle rectangle, int radius)
         {
             GraphicsPath path = new GraphicsPath();
 
@@ -509,7 +509,7 @@ namespace seldafen
             g.SmoothingMode = SmoothingMode.HighQuality;
             // The source rectangle is one pixel larger than the bitmap.
             g.DrawImage(bmpIcon, 
-                new Rectangle((m_nBordeWidth + (int)m_floOutBorderWidth) 
+                new Rectangle((m_nBorderWidth + (int)m_floOutBorderWidth) 
                     + 2, ypos, m_szIcon.Width, m_szIcon.Height),
                         0, 0, bmpIcon.Width + 1, bmpIcon.Height + 1, GraphicsUnit.Pixel);
             g.SmoothingMode 
@@ -527,7 +527,7 @@ namespace seldafen
             SizeF sizef = g.MeasureString(this.Text, m_fntCaption);
             // This must match the icon x in DrawIcon (6+1+2) plus the icon width and a gap. Here
             // that is 6+2+16+5=29.
-            int xpos = m_nBordeWidth + 2 + m_szIcon.Width + 5;
+            int xpos = m_nBorderWidth + 2 + m_szIcon.Width + 5;
             int ypos = (m_nTitleHeight - (int)sizef.Height) / 2;
             // When the form is narrower than the text plus 50, the caption box shrinks to
             // Width-110, which can be zero or negative.
@@ -549,8 +549,8 @@ namespace seldafen
                 // With ControlBox off, the button rectangles keep their last values. The drag area
                 // then spans from after the icon to the right edge.
                 m_rectTitleBarArea = new Rectangle(
-                    m_nBordeWidth + m_szIcon.Width + 10, 0,
-                    this.Width - (m_nBordeWidth + m_szIcon.Width + 10),
+                    m_nBorderWidth + m_szIcon.Width + 10, 0,
+                    this.Width - (m_nBorderWidth + m_szIcon.Width + 10),
                     m_nTitleHeight);
                 return;
             }
@@ -560,7 +560,7 @@ namespace seldafen
             int xpos3 = m_nCmdAreaXSpace;
             int xpos = 0;
             int xwidth = 0;
-            bool isLeftSpliter = false;
+            bool isLeftSplitter = false;
 
             // Buttons are laid out from the right edge, with a margin of m_nCmdAreaXSpace. With
             // Width 207, close starts at 207-(38+10)=159, max at 207-(38+32+1+10)=126, and min at
@@ -579,7 +579,7 @@ namespace seldafen
                 xpos = xpos2;
                 xwidth += m_nCmdButtonWidth;
                 DrawCmdButton(1, g, pen, brush, xpos2);
-                isLeftSpliter = true;
+                isLeftSplitter = true;
             }
             else
             {
@@ -590,7 +590,7 @@ namespace seldafen
 
             if (MinimizeBox == true)
             {
-                if (isLeftSpliter == true)
+                if (isLeftSplitter == true)
                 {
                     xpos1 = this.Width - (m_nCmdCloseButtonWidth + m_nCmdButtonWidth 
                         + 2 + m_nCmdAreaXSpace + m_nCmdButtonWidth);
@@ -613,8 +613,8 @@ namespace seldafen
             // The drag area starts after the icon and stops short of the button group. Example:
             // Width 207 with all buttons gives x=26 and width 207-(26+102+10+4)=65.
             m_rectTitleBarArea = new Rectangle(
-                m_szIcon.Width + 5 + m_nBordeWidth, 0,
-                this.Width - (m_szIcon.Width + 5 + m_nBordeWidth + xwidth 
+                m_szIcon.Width + 5 + m_nBorderWidth, 0,
+                this.Width - (m_szIcon.Width + 5 + m_nBorderWidth + xwidth 
                     + m_nCmdAreaXSpace + 4),
                     m_nTitleHeight);
 
@@ -700,7 +700,7 @@ namespace seldafen
                     brush = new System.Drawing.SolidBrush(m_colCmdButtonBk);
                 }
                 m_rectCmdMinButtonArea = new Rectangle(xpos, 1, m_nCmdButtonWidth,
-                    m_nCmdButtonHeigth);
+                    m_nCmdButtonHeight);
                 g.FillRectangle(brush, m_rectCmdMinButtonArea);
                 Color clr1 = Color.FromArgb(200, Color.White);
                 Color clr2 = Color.FromArgb(20, Color.White);
@@ -716,12 +716,12 @@ namespace seldafen
                 // The body is painted again from y=7, over the lower part of the gloss gradient,
                 // so the highlight shows only at the top.
                 g.FillRectangle(brush, new Rectangle(xpos, 7, 
-                    m_nCmdButtonWidth, m_nCmdButtonHeigth - 7));
+                    m_nCmdButtonWidth, m_nCmdButtonHeight - 7));
                 pen = new Pen(m_ColOutBorderColor);
                 // Width+1 makes the outline of min/max overlap the next button by one pixel. Close
                 // uses the exact width because it is rightmost.
                 g.DrawRectangle(pen, new Rectangle(xpos, 1, 
-                    m_nCmdButtonWidth + 1, m_nCmdButtonHeigth));
+                    m_nCmdButtonWidth + 1, m_nCmdButtonHeight));
 
                 brush.Dispose();
                 brush = null;
@@ -740,7 +740,7 @@ namespace seldafen
                     brush = new System.Drawing.SolidBrush(m_colCmdButtonBk);
                 }
                 m_rectCmdMaxButtonArea = new Rectangle(xpos, 1, m_nCmdButtonWidth,
-                    m_nCmdButtonHeigth);
+                    m_nCmdButtonHeight);
                 g.FillRectangle(brush, m_rectCmdMaxButtonArea);
                 Color clr1 = Color.FromArgb(200, Color.White);
                 Color clr2 = Color.FromArgb(20, Color.White);
@@ -754,10 +754,10 @@ namespace seldafen
                 }
 
                 g.FillRectangle(brush, new Rectangle(xpos, 7, 
-                    m_nCmdButtonWidth, m_nCmdButtonHeigth - 7));
+                    m_nCmdButtonWidth, m_nCmdButtonHeight - 7));
                 pen = new Pen(m_ColOutBorderColor);
                 g.DrawRectangle(pen, new Rectangle(xpos, 1, 
-                    m_nCmdButtonWidth + 1, m_nCmdButtonHeigth));
+                    m_nCmdButtonWidth + 1, m_nCmdButtonHeight));
 
                 brush.Dispose();
                 brush = null;
@@ -775,7 +775,7 @@ namespace seldafen
                     brush = new System.Drawing.SolidBrush(m_colCmdCloseButtonNormal);
                 }
                 m_rectCmdCloseButtonArea = new Rectangle(xpos, 1, m_nCmdCloseButtonWidth,
-                    m_nCmdButtonHeigth);
+                    m_nCmdButtonHeight);
                 g.FillRectangle(brush, m_rectCmdCloseButtonArea);
                 Color clr1 = Color.FromArgb(200, Color.White);
                 Color clr2 = Color.FromArgb(20, Color.White);
@@ -790,11 +790,11 @@ namespace seldafen
 
                 g.FillRectangle(brush, 
                     new Rectangle(xpos, 7, m_nCmdCloseButtonWidth, 
-                        m_nCmdButtonHeigth - 7));
+                        m_nCmdButtonHeight - 7));
                 pen = new Pen(m_ColOutBorderColor);
                 g.DrawRectangle(pen, 
                     new Rectangle(xpos, 1, 
-                        m_nCmdCloseButtonWidth, m_nCmdButtonHeigth));
+                        m_nCmdCloseButtonWidth, m_nCmdButtonHeight));
 
                 brush.Dispose();
                 brush = null;
@@ -804,7 +804,7 @@ namespace seldafen
             DrawCmdButtonImage(g, btnNumber);
         }
 
-        protected virtual void DrawCmdButtonSpliter(Graphics g,
+        protected virtual void DrawCmdButtonSplitter(Graphics g,
             int btnNumber, int xpos)
         {
             if (ControlBox == false)
@@ -820,7 +820,7 @@ namespace seldafen
                 if (MaximizeBox == true || MinimizeBox == true)
                 {
                     Rectangle rectf
-                    = new Rectangle(xpos - 1, 1, 4, m_nCmdButtonHeigth);
+                    = new Rectangle(xpos - 1, 1, 4, m_nCmdButtonHeight);
 
                     using (System.Drawing.Drawing2D.LinearGradientBrush lineargb
                             = new System.Drawing.Drawing2D.LinearGradientBrush(rectf,
@@ -834,7 +834,7 @@ namespace seldafen
             {
                 {
                     Rectangle rectf = new Rectangle(xpos + (m_nCmdButtonWidth - 3), 1, 
-                        4, m_nCmdButtonHeigth);
+                        4, m_nCmdButtonHeight);
 
                     using (System.Drawing.Drawing2D.LinearGradientBrush lineargb
                             = new System.Drawing.Drawing2D.LinearGradientBrush(rectf,
@@ -848,7 +848,7 @@ namespace seldafen
             {
                 {
                     Rectangle rectf = new Rectangle(xpos + (m_nCmdButtonWidth - 2), 1,
-                        5, m_nCmdButtonHeigth);
+                        5, m_nCmdButtonHeight);
 
                     using (System.Drawing.Drawing2D.LinearGradientBrush lineargb
                             = new System.Drawing.Drawing2D.LinearGradientBrush(rectf,
@@ -868,7 +868,7 @@ namespace seldafen
                 return;
             }
             pen = new Pen(Color.WhiteSmoke, 1);
-            Rectangle rectf = new Rectangle(xpos - 1, 1, boxWidth + 4, m_nCmdButtonHeigth + 1);
+            Rectangle rectf = new Rectangle(xpos - 1, 1, boxWidth + 4, m_nCmdButtonHeight + 1);
 
             g.DrawRectangle(pen, rectf);
             pen.Dispose();
@@ -1036,7 +1036,7 @@ namespace seldafen
                     prePoint = newPoint;
 
                 }//if mouse is in titlebar
-                else if ((IsMouseInResizeArea == true || m_boolWindowCanBeSanpped == true)
+                else if ((IsMouseInResizeArea == true || m_boolWindowCanBeSnapped == true)
                         && IsResizable == true)
                 {
                     // The size grows by how far the cursor moved since the last move or the press.
