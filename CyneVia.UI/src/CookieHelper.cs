@@ -15,12 +15,12 @@ namespace CyneVia.UI
         {
             // The buffer holds 100000 characters; if the site's cookies need more, the call fails
             // and null is returned.
-            uint pdwBuffLeng = 100000;
-            StringBuilder delb = new StringBuilder((int)pdwBuffLeng);
+            uint datasize = 100000;
+            StringBuilder cookieData = new StringBuilder((int)datasize);
             // The 0x00002000 flag asks WinINet to include HttpOnly cookies too; without it the
             // login cookies may not be returned.
-            if (InternetGetCookieEx(url, null, delb, ref pdwBuffLeng, 0x00002000, IntPtr.Zero))
-                return delb.ToString();
+            if (InternetGetCookieEx(url, null, cookieData, ref datasize, 0x00002000, IntPtr.Zero))
+                return cookieData.ToString();
             else return null;
         }
         /// <summary>
@@ -30,40 +30,38 @@ namespace CyneVia.UI
         public static void DeleteCookie(string url)
         {
             string pathCookie = Environment.GetFolderPath(Environment.SpecialFolder.Cookies);
-            Uri u=new Uri(url);
-            string urlHost = u.Host;
+            string urlHost = new Uri(url).Host;
             FileStream fs=new FileStream(Path.Combine(pathCookie,"index.dat"),FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
-            byte[] da=new byte[fs.Length];
-            fs.Read(da, 0, da.Length);
+            byte[] buffer=new byte[fs.Length];
+            fs.Read(buffer, 0, buffer.Length);
             fs.Dispose();
-            string indexMent = System.Text.Encoding.Default.GetString(da);
-            int i = 0; 
-            i = indexMent.IndexOf ("@" +urlHost , i);
+            string content = System.Text.Encoding.Default.GetString(buffer);
+            int i = content.IndexOf ("@" +urlHost);
             if(i==-1)
-                i = indexMent.IndexOf ("@" +urlHost.Substring (urlHost.IndexOf ('.') + 1));
+                i = content.IndexOf ("@" +urlHost.Substring (urlHost.IndexOf ('.') + 1));
             if (i == -1)
                 return;
             // From the match, the next ".txt" ends the cookie file name of that entry.
-            int next=indexMent.IndexOf(".txt",i+1);
-            i=indexMent.LastIndexOf ('@', next);
+            int next=content.IndexOf(".txt",i+1);
+            i=content.LastIndexOf ('@', next);
             // Takes the text after the last '@' up to and including "txt" (length next-i+3), e.g.
             // "site[1].txt"; leading '?' bytes are trimmed.
-            string cook=indexMent.Substring (i+1,next-i+3).TrimStart ('?');
+            string fileName=content.Substring (i+1,next-i+3).TrimStart ('?');
             // Steps back to the ':' before that '@' so the user segment between ':' and '@' can be
             // read.
-            i = indexMent.LastIndexOf(":", i);
+            i = content.LastIndexOf(":", i);
             i++;
-            next = indexMent.IndexOf ('@', i);
+            next = content.IndexOf ('@', i);
             // Rebuilds the file name as "user@site[1].txt" inside the Cookies folder.
-            indexMent = string.Format("{0}@{1}", indexMent.Substring(i, next - i), cook);
-            File.Delete (Path.Combine(pathCookie,indexMent));
+            content = string.Format("{0}@{1}", content.Substring(i, next - i), fileName);
+            File.Delete (Path.Combine(pathCookie,content));
         }
 
         /// <summary>
         /// Returns true whenever any cookie string came back, even if neither username nor upass
         /// was found; only a null result or an exception gives false.
         /// </summary>
-        public static bool GetUserInfo(Model.Ott.OttDRM modle,string url)
+        public static bool GetUserInfo(Model.Ott.OttDRM model,string url)
         {
             try
             {
@@ -80,13 +78,13 @@ namespace CyneVia.UI
                             {
                                 // Only the part between the first and second '=' is kept, so a
                                 // value containing '=' is cut short.
-                                modle.UserName = s.Split('=')[1].Trim ();                               
+                                model.UserName = s.Split('=')[1].Trim ();                               
                             }   
                             else if (s.Trim().StartsWith("upass="))
                             {                               
                                 string upass=s.Split ('=')[1].Trim();
                                 // The password is stored only as its MD5 hash.
-                                modle.PassWord =MD5Encryption.GetMD5(upass);
+                                model.PassWord =MD5Encryption.GetMD5(upass);
                             }  
                     return true;
                 }

@@ -54,8 +54,7 @@ namespace Uninstall
                 byte[] buffer = new byte[fs.Length];
                 fs.Read(buffer, 0, buffer.Length);
                 string content = Encoding.Default.GetString(buffer);
-                int pos = 0;
-                pos = content.IndexOf("@" + host, pos);
+                int pos = content.IndexOf("@" + host);
 
                 if (pos == -1)
                     pos = content.IndexOf("@" + host.Substring(host.IndexOf('.') + 1));
