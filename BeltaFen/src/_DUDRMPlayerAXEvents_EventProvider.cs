@@ -25,7 +25,7 @@ namespace BeltaFen
         /// </summary>
         IConnectionPoint m_ConnectionPoint;
         /// <summary>
-        ///     Called from the constructor, does the work of connecting
+        ///     Called from the add methods, does the work of connecting
         ///     to the connection point container provided by the event provider
         /// </summary>
         private void Init()
@@ -33,16 +33,15 @@ namespace BeltaFen
             // Init replaces the sink list with an empty one, so it may only run while no sink is
             // advised. The add methods keep this rule by calling it only when the connection point
             // is null.
-            IConnectionPoint tmp = null;
+
             // Identifies the outgoing interface this provider connects to. It must match one the
             // container supports, or FindConnectionPoint fails.
             Guid g = new System.Guid(new byte[] { 0xd9, 0x1f, 0x83, 0x90, 0xfd, 0xb7, 0x5b, 0x46, 0xbb, 0x87, 0x33, 0xbe, 0x64, 0x8c, 0x50, 0x0a });
 
             // A failing HRESULT surfaces here as an exception. That leaves both the connection
             // point and the list null, so the next add simply tries again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
 
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
