@@ -78,8 +78,8 @@ namespace CyneVia.UI.MainSet
             this.lblK400.Text = "流畅";
             this.lblK400.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblK400.Click += new System.EventHandler(this.Label_Click);
-            this.lblK400.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
-            this.lblK400.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
+            this.lblK400.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
+            this.lblK400.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
             // 
             // pbK400
             // 
@@ -127,8 +127,8 @@ namespace CyneVia.UI.MainSet
             this.lblK800.Text = "标清";
             this.lblK800.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblK800.Click += new System.EventHandler(this.Label_Click);
-            this.lblK800.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
-            this.lblK800.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
+            this.lblK800.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
+            this.lblK800.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
             // 
             // pbK800
             // 
@@ -176,8 +176,8 @@ namespace CyneVia.UI.MainSet
             this.lblK1200.Text = "高清";
             this.lblK1200.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblK1200.Click += new System.EventHandler(this.Label_Click);
-            this.lblK1200.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
-            this.lblK1200.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
+            this.lblK1200.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
+            this.lblK1200.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
             // 
             // pbK1200
             // 
@@ -225,8 +225,8 @@ namespace CyneVia.UI.MainSet
             this.lblAutoMatic.Text = "自适应";
             this.lblAutoMatic.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblAutoMatic.Click += new System.EventHandler(this.Label_Click);
-            this.lblAutoMatic.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
-            this.lblAutoMatic.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
+            this.lblAutoMatic.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
+            this.lblAutoMatic.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
             // 
             // pbAutoMatic
             // 
@@ -263,8 +263,8 @@ namespace CyneVia.UI.MainSet
             this.lblM2.Text = "超清";
             this.lblM2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblM2.Click += new System.EventHandler(this.Label_Click);
-            this.lblM2.MouseEnter += new System.EventHandler(this.PictureBox_MouseEnter);
-            this.lblM2.MouseLeave += new System.EventHandler(this.PictureBox_MouseLeave);
+            this.lblM2.MouseEnter += new System.EventHandler(this.Label_MouseEnter);
+            this.lblM2.MouseLeave += new System.EventHandler(this.Label_MouseLeave);
             // 
             // pbM2
             // 

@@ -76,16 +76,16 @@ namespace CyneVia.UI.MainSet
             Player.ShowFilmQuality = false;
         }
 
-        #region PictureBox鼠标事件
+        #region Label鼠标事件
 
-        private void PictureBox_MouseEnter(object sender, EventArgs e)
+        private void Label_MouseEnter(object sender, EventArgs e)
         {
-            pbEnter(sender);
+            lblEnter(sender);
         }
 
-        private void PictureBox_MouseLeave(object sender, EventArgs e)
+        private void Label_MouseLeave(object sender, EventArgs e)
         {
-            pbLeave(sender);
+            lblLeave(sender);
         }
 
         private void Label_Click(object sender, EventArgs e)
@@ -93,7 +93,7 @@ namespace CyneVia.UI.MainSet
             lblClick(sender);
         }
 
-        private void pbEnter(object sender)
+        private void lblEnter(object sender)
         {
             if (sender == lblK400)
             {
@@ -117,7 +117,7 @@ namespace CyneVia.UI.MainSet
             }
         }
 
-        private void pbLeave(object sender)
+        private void lblLeave(object sender)
         {
             if (sender == lblK400)
             {
@@ -261,8 +261,7 @@ namespace CyneVia.UI.MainSet
                     Thread.Sleep(300);
                     if (WindowHandleAPI.GetCurrentWindowsHandle() != ip)
                     {
-                        CloseWindowsHandle cwh = new CloseWindowsHandle(CloseWindow);
-                        IAsyncResult iar = this.BeginInvoke(cwh);
+                        IAsyncResult iar = this.BeginInvoke(new CloseWindowsHandle(CloseWindow));
                         // Waits until the close has actually run before the thread exits.
                         while (!iar.IsCompleted)
                             Thread.Sleep(150);
