@@ -31,7 +31,7 @@ namespace BeltaFen
         /// afterwards, so any nonzero value must be assigned from outside.
         /// </summary>
         public int m_dwCookie;
-        public void MIMEVELClientPlayFinished(int a, string b)
+        public void MIMEVELClientPlayFinished(int nFinishReason, string pchFinishReasonDescription)
         {
             // A notification with no registered handler returns without doing anything, so the
             // control can raise events before any handler is attached.
@@ -39,25 +39,25 @@ namespace BeltaFen
             {
                 // Arguments are forwarded unchanged and in the same order. Any exception thrown by
                 // the handler propagates back to the caller of this method.
-                this.m_MIMEVELClientPlayFinishedDelegate(a, b);
+                this.m_MIMEVELClientPlayFinishedDelegate(nFinishReason, pchFinishReasonDescription);
                 return;
             }
         }
         
-        public void MIMEVELClientPlayStateChange(int a)
+        public void MIMEVELClientPlayStateChange(int nState)
         {
             if ((this.m_MIMEVELClientPlayStateChangeDelegate != null))
             {
-                this.m_MIMEVELClientPlayStateChangeDelegate(a);
+                this.m_MIMEVELClientPlayStateChangeDelegate(nState);
                 return;
             }
         }
         
-        public void MIMEVELClientBufferStateChange(int a, string b)
+        public void MIMEVELClientBufferStateChange(int nState, string pchDescription)
         {
             if ((this.m_MIMEVELClientBufferStateChangeDelegate != null))
             {
-                this.m_MIMEVELClientBufferStateChangeDelegate(a, b);
+                this.m_MIMEVELClientBufferStateChangeDelegate(nState, pchDescription);
                 return;
             }
         }
@@ -66,74 +66,74 @@ namespace BeltaFen
         /// The three mouse notifications share the same (int, int, int) shape. Their meaning is
         /// defined by the control and not interpreted here.
         /// </summary>
-        public void MIMEVELClientMouseMove(int a, int b, int c)
+        public void MIMEVELClientMouseMove(int nFlag, int nx, int ny)
         {
             if ((this.m_MIMEVELClientMouseMoveDelegate != null))
             {
-                this.m_MIMEVELClientMouseMoveDelegate(a, b, c);
+                this.m_MIMEVELClientMouseMoveDelegate(nFlag, nx, ny);
                 return;
             }
         }
         
-        public void MIMEVELClientLButtonDown(int a, int b, int c)
+        public void MIMEVELClientLButtonDown(int nFlag, int nx, int ny)
         {
             if ((this.m_MIMEVELClientLButtonDownDelegate != null))
             {
-                this.m_MIMEVELClientLButtonDownDelegate(a, b, c);
+                this.m_MIMEVELClientLButtonDownDelegate(nFlag, nx, ny);
                 return;
             }
         }
         
-        public void MIMEVELClientLButtonDblClk(int a, int b, int c)
+        public void MIMEVELClientLButtonDblClk(int nFlag, int nx, int ny)
         {
             if ((this.m_MIMEVELClientLButtonDblClkDelegate != null))
             {
-                this.m_MIMEVELClientLButtonDblClkDelegate(a, b, c);
+                this.m_MIMEVELClientLButtonDblClkDelegate(nFlag, nx, ny);
                 return;
             }
         }
         
-        public void MIMEVELClientMouseHover(int a, int b)
+        public void MIMEVELClientMouseHover(int wparam, int lparam)
         {
             if ((this.m_MIMEVELClientMouseHoverDelegate != null))
             {
-                this.m_MIMEVELClientMouseHoverDelegate(a, b);
+                this.m_MIMEVELClientMouseHoverDelegate(wparam, lparam);
                 return;
             }
         }
         
-        public void MIMEVELClientMouseLeave(int a, int b)
+        public void MIMEVELClientMouseLeave(int wparam, int lparam)
         {
             if ((this.m_MIMEVELClientMouseLeaveDelegate != null))
             {
-                this.m_MIMEVELClientMouseLeaveDelegate(a, b);
+                this.m_MIMEVELClientMouseLeaveDelegate(wparam, lparam);
                 return;
             }
         }
         
-        public void MIMEVELClientMIMEVELEvent(int a, int b, string c)
+        public void MIMEVELClientMIMEVELEvent(int nMIMEVELType, int nMIMEVELError, string pchMessage)
         {
             if ((this.m_MIMEVELClientMIMEVELEventDelegate != null))
             {
-                this.m_MIMEVELClientMIMEVELEventDelegate(a, b, c);
+                this.m_MIMEVELClientMIMEVELEventDelegate(nMIMEVELType, nMIMEVELError, pchMessage);
                 return;
             }
         }
         
-        public void UDRMUGDownState(int a)
+        public void UDRMUGDownState(int nState)
         {
             if ((this.m_UDRMUGDownStateDelegate != null))
             {
-                this.m_UDRMUGDownStateDelegate(a);
+                this.m_UDRMUGDownStateDelegate(nState);
                 return;
             }
         }
         
-        public void UDRMUGDownloadProgress(int a, int b)
+        public void UDRMUGDownloadProgress(int nDownType, int nProgress)
         {
             if ((this.m_UDRMUGDownloadProgressDelegate != null))
             {
-                this.m_UDRMUGDownloadProgressDelegate(a, b);
+                this.m_UDRMUGDownloadProgressDelegate(nDownType, nProgress);
                 return;
             }
         }
