@@ -65,24 +65,24 @@ namespace CustomerInstaller
     {
         public static void SetBoot(string applicationName, string path, bool AppBoot)
         {
-            RegistryKey loca = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
+            RegistryKey runKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
             // A missing value yields the default, so ToString never sees null.
-            string fPath = loca.GetValue(applicationName, "", RegistryValueOptions.None).ToString();
+            string fPath = runKey.GetValue(applicationName, "", RegistryValueOptions.None).ToString();
 
             if (AppBoot)
             {
                 if (fPath != path)
                 {
-                    loca.SetValue(applicationName, path, RegistryValueKind.String);
+                    runKey.SetValue(applicationName, path, RegistryValueKind.String);
                 }
             }
             else
             {
                 // Passing false means an absent entry does not throw, so uninstall succeeds
                 // without auto-start.
-                loca.DeleteValue(applicationName, false);
+                runKey.DeleteValue(applicationName, false);
             }
-            loca.Close();
+            runKey.Close();
         }
     }
 }
